@@ -1,0 +1,31 @@
+using System.Collections.Concurrent;
+using System.Net.Http;
+using System.Runtime.CompilerServices;
+using System.Web.Services.Description;
+using CommonHelper.Extensions;
+using NortaBex.UpdateProcess;
+using XCLNetTools.Entity;
+using NortaBex.CommandProcess.Model;
+using NortaBex.DataCommon;
+using NortaBex.DataCommon.Model;
+using NortaBex.DataLayer.BLL;
+using NortaBex.CommonHelper.BaseHelper;
+using XCLCMS.Data.CommonHelper.Networking;
+using XCLCMS.Data.WebAPIEntity;
+using NortaBex.DataCommon.Model.AccessWebAPI;
+using System.ServiceModel;
+using NortaBex.WinFormKit;
+using NortaBex.WinFormKit.BaseForm;
+using NortaBex.FileOperate.Convert;
+using XCLCMS.SvrConfig;
+
+namespace NortaBex.CommandProcess
+{
+    public static class LoginProcess
+    {
+        public static MethodResult<LoginResponseModel> Process(string data)
+        {
+            return null;
+        }
+    }
+}
