@@ -45,6 +45,10 @@ namespace NortaBex.CommandProcess
                 ret.CMSConfigModel = sysConfigModelBox.ReData!;
                 ret.AppVersion = appVersionBox.ReData!;
                 ret.AppHelpInfoList = appHelpListBox.ReData!;
+                ret.HomeImageList = ret.CMSConfigModel.HomeImageList;
+                ret.HomeNoticeList = ret.CMSConfigModel.HomeNoticeList;
+                ret.HotFeatureRouteList = ret.CMSConfigModel.HotFeatureRouteList;
+                ret.ProductList = ret.CMSConfigModel.ProductList;
                 returnBox.Status = true;
                 returnBox.ReData = ret;
             }

@@ -64,6 +64,7 @@ namespace NortaBex.CommandProcess
                 {
                     DataUserInfoSaver.Info.CMSConfigModel = cmsConfigRet.ReData;
                     DataUserInfoSaver.Info.CMSConfigModel_UpdateTime = DateTime.Now;
+                    DataUserInfoSaver.Save();
                 }
             }
             return DataUserInfoSaver.Info.CMSConfigModel;

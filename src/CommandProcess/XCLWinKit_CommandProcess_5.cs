@@ -10,7 +10,6 @@ using NortaBex.CommonHelper;
 using NortaBex.ExcelHandler;
 using NortaBex.DataLayer;
 using XCLCMS.Data.Model.Database;
-using XCLNetTools.StringHandler;
 using XCLCMS.Data.Model.Database.Net;
 using NortaBex.DataCommon.Model;
 

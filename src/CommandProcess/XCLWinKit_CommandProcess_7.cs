@@ -27,9 +27,9 @@ namespace NortaBex.CommandProcess
             argData.ParserFilePath.CheckPath_ThrowEx();
             var headInfoArray = XCLNetTools.Entity.Office.ExcelHandler.ExcelHandler_NPOI.GetExcelSheetTitelRow(argData.ParserFilePath!);
             returnBox.ReData = new GetExcelTitleInfoListResponseModel();
-            returnBox.ReData.ExcelTitleInfoList = new List<ExcelTitleInfo>();
+            returnBox.ReData.TitleList = new List<ExcelTitleInfo>();
             returnBox.ReData.ExcelHeadInfo = headInfoArray;
-            returnBox.ReData.ExcelTitleInfoList.AddRange(headInfoArray.Select(m => new ExcelTitleInfo() { TitleName = m, TitleIsEmpty = string.IsNullOrEmpty(m) }).ToList());
+            returnBox.ReData.TitleList.AddRange(headInfoArray.Select(m => new ExcelTitleInfo() { TitleName = m, TitleIsEmpty = string.IsNullOrEmpty(m) }).ToList());
             returnBox.Message = XCLNetTools.StringHandle.ConvertHelper.ObjectToJSON(returnBox.ReData);
             returnBox.Status = true;
             return returnBox;

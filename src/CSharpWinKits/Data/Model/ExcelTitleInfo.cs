@@ -21,5 +21,7 @@ namespace NortaBex.CommandProcess.Model
         /// 标题名
         /// </summary>
         public string TitleName { get; set; }
+        /// <summary>标题是否为空</summary>
+        public bool TitleIsEmpty { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace NortaBex.CommandProcess.Model
         /// 标题列表
         /// </summary>
         public List<ExcelTitleInfo> TitleList { get; set; }
+        /// <summary>表头</summary>
+        public string[] ExcelHeadInfo { get; set; }
     }
 }

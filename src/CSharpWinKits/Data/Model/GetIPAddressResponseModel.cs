@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace NortaBex.CommandProcess.Model
 {
     /// <summary>
@@ -17,5 +19,21 @@ namespace NortaBex.CommandProcess.Model
         /// 公网IP归属地
         /// </summary>
         public string PublicIPPostion { get; set; }
+        /// <summary>主机名</summary>
+        public string HostName { get; set; }
+        /// <summary>地址信息列表</summary>
+        public List<GetIPAddressResponseModelDetail> AddressInfoList { get; set; }
+    }
+
+    /// <summary>地址信息</summary>
+    public class GetIPAddressResponseModelDetail
+    {
+        public GetIPAddressResponseModelDetail(string detail)
+        {
+            Detail = detail;
+        }
+
+        /// <summary>地址信息的内容</summary>
+        public string Detail { get; set; }
     }
 }

@@ -12,5 +12,11 @@ namespace NortaBex.CommandProcess.Model
         /// 字体名称列表
         /// </summary>
         public List<KeyValue> FontNameList { get; set; }
+        /// <summary>全部字体</summary>
+        public List<FontInfoEntity> FontList { get; set; }
+        /// <summary>英文字体</summary>
+        public List<FontInfoEntity> EngFontList { get; set; }
+        /// <summary>中文字体</summary>
+        public List<FontInfoEntity> CnFontList { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace NortaBex.CommandProcess.Model
 {
 	/// <summary>
@@ -41,5 +43,21 @@ namespace NortaBex.CommandProcess.Model
         /// 剩余可用天数
         /// </summary>
         public int RestDays { get; set; }
+        /// <summary>是否成功</summary>
+        public bool Status { get; set; }
+        /// <summary>消息</summary>
+        public string Message { get; set; }
+        /// <summary>能否执行命令</summary>
+        public bool CanRunCommand { get; set; }
+        /// <summary>各命令能否执行的明细</summary>
+        public List<CanRunDetailModel> CanRunDetail { get; set; }
+    }
+
+    /// <summary>命令能否执行的明细</summary>
+    public class CanRunDetailModel
+    {
+        public string Command { get; set; }
+        public string Reason { get; set; }
+        public bool Status { get; set; }
     }
 }

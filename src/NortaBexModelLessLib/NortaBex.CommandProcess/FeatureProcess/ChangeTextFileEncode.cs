@@ -1,17 +1,10 @@
 using System.Text;
 using XCLNetTools.Entity;
 using NortaBex.CommandProcess.Model;
-using Aspose.Words;
-using Aspose;
-using Aspose.Cells;
-using Aspose.Slides;
-using Aspose.Pdf.Text;
 using NortaBex.DataCommon.DataEnum;
 using XCLNetTools.DetectFileEncode;
-using NortaBex.CommonHelper.Utils;
 using NortaBex.DataCommon.Model;
-using NortaBex.BaseForm;
-using ThirdCommonLibrary.IMFile;
+using System.IO;
 
 namespace NortaBex.CommandProcess.FeatureProcess
 {
@@ -21,6 +14,14 @@ namespace NortaBex.CommandProcess.FeatureProcess
         public override MethodResult<bool> BasicCheck()
         {
             return new MethodResult<bool>() { MethodReturnResult = true };
+        }
+
+        /// <summary>按检测到的编码读取文本，再用设置的编码写回</summary>
+        public override MethodResult<bool> Process()
+        {
+            var text = File.ReadAllText(FilePath, DetectFileEncode.GetEncoding(FilePath));
+            File.WriteAllText(FilePath, text, GetEncodingByName(Context.UserSettings.EncodeName));
+            return new MethodResult<bool>(true);
         }
 
         private System.Text.Encoding GetEncodingByName(UserSetting_ChangeFileEncodeInfo_EncodeNameEnum d)

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
-using XCLCMS.Data.CommonHelper.Models;
 using NortaBex.DataCommon.DataEnum;
 using NortaBex.DataCommon.Model;
 using NortaBex.DataLayer.BLL;
+using FileListInfo = NortaBex.DataCommon.Model.FileListInfo;
+using RuleInfo = NortaBex.DataCommon.Model.RuleInfo;
 
 namespace NortaBex.CommandProcess.Model
 {

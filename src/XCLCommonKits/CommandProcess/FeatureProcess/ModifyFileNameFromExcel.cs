@@ -1,6 +1,5 @@
 using XCLNetTools.Entity;
-using XCLNetTools.Excel;
-using NortaBex.DataAccess.Service;
+using System.IO;
 
 namespace NortaBex.CommandProcess.FeatureProcess
 {
@@ -12,14 +11,16 @@ namespace NortaBex.CommandProcess.FeatureProcess
         
         public override MethodResult<bool> BasicCheck()
         {
-           
-            return new MethodResult<bool>();
+            if (string.IsNullOrEmpty(NewName))
+            {
+                return new MethodResult<bool>() { Message = "Excel中没有新名称：" + FilePath };
+            }
+            return CheckFile();
         }
 
         public override MethodResult<bool> Process()
         {
-          
-            return new MethodResult<bool>(true);
+            return MoveFile(Path.Combine(Path.GetDirectoryName(FilePath), NewName + Path.GetExtension(FilePath)));
         }
     }
     

@@ -1,7 +1,5 @@
 using XCLNetTools.Entity;
-using XCLNetTools.Excel;
-using XCLNetTools.StringHander;
-using NortaBex.DataAccess.Service;
+using System.IO;
 
 namespace NortaBex.CommandProcess.FeatureProcess
 {
@@ -14,15 +12,22 @@ namespace NortaBex.CommandProcess.FeatureProcess
 
         public override MethodResult<bool> BasicCheck()
         {
-           
-           
-            return new MethodResult<bool>();
+            if (!Directory.Exists(FilePath))
+            {
+                return new MethodResult<bool>() { Message = "文件夹不存在：" + FilePath };
+            }
+            if (string.IsNullOrEmpty(NewName))
+            {
+                return new MethodResult<bool>() { Message = "Excel中没有新名称：" + FilePath };
+            }
+            return new MethodResult<bool>(true);
         }
 
         public override MethodResult<bool> Process()
         {
-           
-            return new MethodResult<bool>();
+            var newPath = Path.Combine(Path.GetDirectoryName(FilePath.TrimEnd(Path.DirectorySeparatorChar)), NewName);
+            Directory.Move(FilePath, newPath);
+            return new MethodResult<bool>(true) { Message = newPath };
         }
     }
 }

@@ -1,5 +1,5 @@
 using XCLNetTools.Entity;
-using NortaBex.DataAccess.Service;
+using System.IO;
 
 namespace NortaBex.CommandProcess.FeatureProcess
 {
@@ -11,14 +11,17 @@ namespace NortaBex.CommandProcess.FeatureProcess
      
         public override MethodResult<bool> BasicCheck()
         {
-           
-            return new MethodResult<bool>();
+            if (string.IsNullOrEmpty(Context.UserSettings.TargetFolder))
+            {
+                return new MethodResult<bool>() { Message = "没有设置目标文件夹" };
+            }
+            return CheckFile();
         }
 
         public override MethodResult<bool> Process()
         {
-           
-            return new MethodResult<bool>();
+            Directory.CreateDirectory(Context.UserSettings.TargetFolder);
+            return MoveFile(Path.Combine(Context.UserSettings.TargetFolder, Path.GetFileName(FilePath)));
         }
     }
 }

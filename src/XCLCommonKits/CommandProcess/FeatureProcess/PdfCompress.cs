@@ -1,8 +1,6 @@
-using Aspose.Pdf;
 using XCLNetTools.Entity;
-using NortaBex.BaseForm;
-using NortaBex.DataAccess.Service;
-using Document = Aspose.Pdf.Document;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 
 namespace NortaBex.CommandProcess.FeatureProcess
 {
@@ -14,14 +12,19 @@ namespace NortaBex.CommandProcess.FeatureProcess
        
         public override MethodResult<bool> BasicCheck()
         {
-          
-            return new MethodResult<bool>();
+            return CheckFile(".pdf");
         }
 
         public override MethodResult<bool> Process()
         {
-           
-            return new MethodResult<bool>();
+            using (var document = PdfReader.Open(FilePath, PdfDocumentOpenMode.Modify))
+            {
+                document.Options.CompressContentStreams = true;
+                document.Options.FlateEncodeMode = PdfFlateEncodeMode.BestCompression;
+                document.Options.UseFlateDecoderForJpegImages = PdfUseFlateDecoderForJpegImages.Automatic;
+                document.Save(FilePath);
+            }
+            return new MethodResult<bool>(true);
         }
     }
 }

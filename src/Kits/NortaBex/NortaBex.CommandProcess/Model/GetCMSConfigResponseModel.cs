@@ -1,6 +1,8 @@
 using System.Collections.Generic;
-using XCLCMS.Data.Model.CMSMgr;
 using NortaBex.DataCommon;
+using XCLCMS.Data.Model.Custom;
+using XCLCMS.Data.Model.Custom.Net;
+using XCLCMS.Data.Model.Database;
 
 namespace NortaBex.CommandProcess.Model
 {
@@ -34,5 +36,14 @@ namespace NortaBex.CommandProcess.Model
             get { return _productList; }
             set { _productList = value; }
         }
+
+        /// <summary>CMS系统配置</summary>
+        public CMSConfigEntity CMSConfigModel { get; set; }
+
+        /// <summary>应用版本</summary>
+        public AppVersionEntity AppVersion { get; set; }
+
+        /// <summary>帮助列表</summary>
+        public List<AppHelpEntity> AppHelpInfoList { get; set; }
     }
 }

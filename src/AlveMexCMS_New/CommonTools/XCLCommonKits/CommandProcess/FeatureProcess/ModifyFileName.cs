@@ -1,5 +1,6 @@
 using XCLNetTools.Entity;
-using NortaBex.DataAccess.Service;
+using System.IO;
+using System.Linq;
 
 namespace NortaBex.CommandProcess.FeatureProcess
 {
@@ -11,12 +12,16 @@ namespace NortaBex.CommandProcess.FeatureProcess
       
         public override MethodResult<bool> BasicCheck()
         {
-            return new MethodResult<bool>();
+            return CheckFile();
         }
         public override MethodResult<bool> Process()
         {
-          
-            return new MethodResult<bool>(true);
+            var name = Path.GetFileNameWithoutExtension(FilePath);
+            foreach (var rule in Context.CurrentRuleList.Where(m => !string.IsNullOrEmpty(m.SearchText)))
+            {
+                name = name.Replace(rule.SearchText, rule.ReplaceText ?? "");
+            }
+            return MoveFile(Path.Combine(Path.GetDirectoryName(FilePath), name + Path.GetExtension(FilePath)));
         }
     }
 }

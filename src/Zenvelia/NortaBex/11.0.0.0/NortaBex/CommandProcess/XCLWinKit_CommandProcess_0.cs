@@ -11,7 +11,6 @@ using NortaBex.CommandProcess.Model;
 using NortaBex.DataCommon;
 using XCLCMS.Data.Model.Database;
 using XCLCMS.Data.Model.Customized.Net;
-using XCLNetTools.StringHandler;
 using NortaBex.DataCommon.Model;
 using NortaBex.CommonHelper;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Linq;
 using XCLNetTools.Comprise.Net;
 using XCLNetTools.Entity;
 using NortaBex.SystemHelperKits;
-using NortaBex.SystemHelperKits.ProcessHandler;
 using XCLCMS.Data.Model.Custom.Net;
 using XCLCMS.Data.Model.Custom;
 using NortaBex.DataCommon.Model;
