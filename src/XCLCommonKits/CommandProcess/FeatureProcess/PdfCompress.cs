@@ -22,6 +22,10 @@ namespace NortaBex.CommandProcess.FeatureProcess
                 document.Options.CompressContentStreams = true;
                 document.Options.FlateEncodeMode = PdfFlateEncodeMode.BestCompression;
                 document.Options.UseFlateDecoderForJpegImages = PdfUseFlateDecoderForJpegImages.Automatic;
+                foreach (var page in document.Pages)
+                {
+                    page.Contents.CreateSingleContent();//读入的内容流要重新生成才会压缩
+                }
                 document.Save(FilePath);
             }
             return new MethodResult<bool>(true);
