@@ -53,6 +53,7 @@ namespace NortaBex.CommandProcess
                 case Common.ArgOptionType.START: return new StartProcess(new FileReplaceSetting().JSONToObject<FileReplaceSetting>(option.Data)).Process();
                 case Common.ArgOptionType.GET_IP_ADDRESS: return GetIPAddressProcess.Process();
                 case Common.ArgOptionType.GET_EXCEL_TITLE_INFO_LIST: return GetExcelTitleInfoListProcess.Process(option.Data);
+                case Common.ArgOptionType.GET_SYSTEM_FONT_LIST:
                 default: return GetSystemFontListProcess.Process();
             }
         }

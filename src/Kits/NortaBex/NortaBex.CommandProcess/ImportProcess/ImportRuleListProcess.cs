@@ -1,4 +1,3 @@
-
 using System.Collections.Concurrent;
 using XCLNetTools.Entity;
 using NortaBex.CommandProcess.Model;
