@@ -55,7 +55,11 @@ namespace NortaBex.CommandProcess
                     List<string[]> info2 = new List<string[]>();
                     info2.Add(new string[] { "Offline", "false" });
                     var ret2 = CommandHandlerBase.Instance.GetProcessedRetBox(CommandHandler.UpdateAppSettings_Str, info2);
-                    ret1 = CommandHandlerBase.Instance.GetProcessedRetBox(CommandHandler.RestoreAppSettings_Str);
+                    var ret3 = CommandHandlerBase.Instance.GetProcessedRetBox(CommandHandler.RestoreAppSettings_Str);
+                    if (ret1.Status == true)
+                    {
+                        ret1 = ret3;
+                    }
                     returnBox.Status = ret1.Status;
                     returnBox.Message = ret1.Message;
                     returnBox.ReData = ret1.ReData;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -145,16 +146,17 @@ namespace NortaBex.Tests
         [Fact]
         public void ChangeOfficeMetadata_SetsDocxAndPdfProperties()
         {
-            var metadata = new { MetadataInfoList = new[] { new { KeyValuesList = new[] { new { MetadataName = "Author", MetadataValue = "张三" }, new { MetadataName = "Purpose", MetadataValue = "测试" }, new { MetadataName = "Title", MetadataValue = "标题" } } } } };
+            var metadata = new { MetadataInfoList = new[] { new { KeyValuesList = new[] { new { MetadataName = "Author", MetadataValue = "张三" }, new { MetadataName = "Purpose", MetadataValue = "测试" }, new { MetadataName = "Title", MetadataValue = "标题" }, new { MetadataName = "Subject", MetadataValue = "主题" }, new { MetadataName = "Project", MetadataValue = "P1" } } } } };
             var ret = Start("ChangeOfficeMetadata", metadata, MakeDocx("a.docx", "一"), MakePdf("a.pdf", true), MakeFile("a.txt", "x"));
             Assert.Equal("成功2个，失败1个", (string)ret.Message);
             using (var stream = File.OpenRead(TempPath("a.docx")))
             {
                 var properties = new XWPFDocument(stream).GetProperties();
                 Assert.Equal(("张三", "标题", "测试"), (properties.CoreProperties.Creator, properties.CoreProperties.Title, (string)properties.CustomProperties.GetProperty("Purpose").Item));
+                Assert.Equal(("主题", "P1"), (properties.CoreProperties.Subject, (string)properties.CustomProperties.GetProperty("Project").Item));
             }
             var info = PdfReader.Open(TempPath("a.pdf"), PdfDocumentOpenMode.Import).Info;
-            Assert.Equal(("张三", "标题", "测试"), (info.Author, info.Title, info.Elements.GetString("/Purpose")));
+            Assert.Equal(("张三", "标题", "测试", "主题", "P1"), (info.Author, info.Title, info.Elements.GetString("/Purpose"), info.Subject, info.Elements.GetString("/Project")));
         }
 
         [Fact]
@@ -164,6 +166,9 @@ namespace NortaBex.Tests
             File.WriteAllText(path, "中文文本 text", new UTF8Encoding(true));
             Assert.True(Start("ChangeTextFileEncode", new { EncodeName = "UTF16_LE" }, path).ReData);
             Assert.Equal(new UnicodeEncoding(false, false).GetBytes("中文文本 text"), File.ReadAllBytes(path));
+            File.WriteAllText(path, "café", new UTF8Encoding(true));
+            Assert.True(Start("ChangeTextFileEncode", new { EncodeName = "Default_ANSI" }, path).ReData);
+            Assert.Equal(Encoding.GetEncoding(CultureInfo.CurrentCulture.TextInfo.ANSICodePage).GetBytes("café"), File.ReadAllBytes(path));
         }
 
         [Fact]

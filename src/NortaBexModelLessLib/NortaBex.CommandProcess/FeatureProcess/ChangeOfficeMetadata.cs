@@ -55,6 +55,7 @@ namespace NortaBex.CommandProcess.FeatureProcess
             {
                 case "Author": properties.CoreProperties.Creator = value; break;
                 case "Title": properties.CoreProperties.Title = value; break;
+                case "Subject": properties.CoreProperties.Subject = value; break;
                 case "Category": properties.CoreProperties.Category = value; break;
                 case "Comments": properties.CoreProperties.Description = value; break;
                 case "Keywords": properties.CoreProperties.Keywords = value; break;
@@ -113,7 +114,7 @@ namespace NortaBex.CommandProcess.FeatureProcess
                     return d.MetadataValue ;
                 }
             }
-            return "";// 要防止開到遞歸,数字设置成空的话 此处返回null 则会replay失败
+            return d.MetadataValue ?? "";// 要防止開到遞歸,数字设置成空的话 此处返回null 则会replay失败
         }
 
     }

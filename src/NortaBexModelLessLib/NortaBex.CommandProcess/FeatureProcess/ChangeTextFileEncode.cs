@@ -32,7 +32,7 @@ namespace NortaBex.CommandProcess.FeatureProcess
             }
             if (d == UserSetting_ChangeFileEncodeInfo_EncodeNameEnum.Default_ANSI)
             {
-                return new UTF8Encoding(false);  
+                return System.Text.Encoding.GetEncoding(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage);//系统的ANSI代码页
             }
             if (d == UserSetting_ChangeFileEncodeInfo_EncodeNameEnum.UTF16_LE)
             {
