@@ -43,9 +43,9 @@ namespace NortaBex.CommandProcess
                 return returnBox;
             }
             var itemList = CommandHandler.Info.GetCommandHandlerItemList();
-            var exportFileListToExcelItem = itemList.FirstOrDefault(m => m.HandleName == CommandHandler.ExportFileResultToExcel_Str);
+            var exportFileResultToExcelItem = itemList.FirstOrDefault(m => m.HandleName == CommandHandler.ExportFileResultToExcel_Str);
             #endregion
-            returnBox = exportFileListToExcelItem.Active(argData.ParserFilePath! , argData.SheetName!);
+            returnBox = exportFileResultToExcelItem.Active(argData.ParserFilePath! , argData.SheetName!);
             return returnBox;
         }
     }

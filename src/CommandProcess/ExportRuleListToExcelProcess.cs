@@ -41,9 +41,9 @@ namespace NortaBex.CommandProcess
                 return returnBox;
             }
             var itemList = CommandHandler.Info.GetCommandHandlerItemList();
-            var exportFileListToExcelItem = itemList.FirstOrDefault(m => m.HandleName == CommandHandler.ExportRuleListToExcel_Str);
+            var exportRuleListToExcelItem = itemList.FirstOrDefault(m => m.HandleName == CommandHandler.ExportRuleListToExcel_Str);
             #endregion
-            returnBox = exportFileListToExcelItem.Active(argData.ParserFilePath,argData.SheetName);
+            returnBox = exportRuleListToExcelItem.Active(argData.ParserFilePath,argData.SheetName);
             return returnBox;
         }
     }

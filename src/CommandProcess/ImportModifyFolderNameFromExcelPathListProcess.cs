@@ -69,9 +69,9 @@ namespace NortaBex.CommandProcess
             }
 
             var itemList = CommandHandler.Info.GetCommandHandlerItemList();
-            var exportFileListToExcelItem = itemList.FirstOrDefault(m => m.HandleName == CommandHandler.ImportModifyFolderNameFromExcelPathList_Str);
+            var importModifyFolderNameFromExcelPathListItem = itemList.FirstOrDefault(m => m.HandleName == CommandHandler.ImportModifyFolderNameFromExcelPathList_Str);
             #endregion
-            returnBox = exportFileListToExcelItem.Active(argData.ParserFilePath! , argData.SheetName!,processList);
+            returnBox = importModifyFolderNameFromExcelPathListItem.Active(argData.ParserFilePath! , argData.SheetName!,processList);
             return returnBox;
         }
     }

@@ -62,8 +62,8 @@ namespace NortaBex.CommandProcess
                 ? fileReplaceSetting.FileList.Select(m => new NortaBex.DataCommon.Model.FileListInfo() { FileInfo = m }).ToList()
                 : _fileListInfo.Get();
             _userSetting.Save(fileReplaceSetting);
-            var ruleList = GetNoReplaceRuleInfoList();
-            var metadataList = GetCopyRuleOpt();
+            var ruleList = GetRuleInfoList();
+            var metadataList = GetMetadataInfoList();
             int successCount = 0;
             foreach (var file in fileList)
             {
@@ -95,7 +95,7 @@ namespace NortaBex.CommandProcess
         /// 获取数据库的所有规则
         /// </summary>
         /// <returns></returns>
-        private List<NortaBex.DataCommon.Model.RuleInfo> GetNoReplaceRuleInfoList()
+        private List<NortaBex.DataCommon.Model.RuleInfo> GetRuleInfoList()
         {
             List<NortaBex.DataCommon.Model.RuleInfo> rst = new List<NortaBex.DataCommon.Model.RuleInfo>();
             rst.AddRange(_ruleInfo.Get());
@@ -117,7 +117,7 @@ namespace NortaBex.CommandProcess
             }
         }
 
-        private List<FileMetadataInfo> GetCopyRuleOpt()
+        private List<FileMetadataInfo> GetMetadataInfoList()
         {
             List<FileMetadataInfo> list = new List<FileMetadataInfo> { };
             list.AddRange(fileReplaceSetting.MetadataInfoList ?? new List<FileMetadataInfo>());
