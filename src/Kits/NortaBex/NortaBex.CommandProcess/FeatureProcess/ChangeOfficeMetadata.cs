@@ -106,8 +106,7 @@ namespace NortaBex.CommandProcess.FeatureProcess
             {
                 return d.MetadataValue;
             }
-            dynamic metadatastrvalue = d.MetadataValue;
-            if (d.MetadataName.Trim() == "1" && "".Equals(metadatastrvalue))
+            if (d.MetadataName.Trim() == "1" && "".Equals(d.MetadataValue))
             {
                 if (d.MetadataValue != null)
                 {
